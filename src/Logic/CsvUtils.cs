@@ -1,0 +1,29 @@
+using System;
+
+namespace TelriNor.Logic
+{
+    public class CsvUtils
+    {
+
+        /// <summary>
+        /// Null becomes an empty field, and DateTime uses the same format as the aux log
+        /// timestamps.
+        /// </summary>
+        public static string ToCsvString(object val)
+        {
+            if (val == null)
+            {
+                return "";
+            }
+            if (val is DateTime)
+            {
+                return ((DateTime)val).ToString("yyyy-MM-dd HH:mm:ss");
+            }
+            else
+            {
+                return val.ToString();
+            }
+
+        }
+    }
+}
