@@ -2,14 +2,14 @@ using System;
 
 namespace TelriNor.Logic
 {
-    public class CsvUtils
+    public static class CsvUtils
     {
 
         /// <summary>
         /// Null becomes an empty field, and DateTime uses the same format as the aux log
         /// timestamps.
         /// </summary>
-        public static string ToCsvString(object val)
+        public static string ToCsvString(this object val)
         {
             if (val == null)
             {

@@ -42,9 +42,8 @@ namespace TelriNor.Logic
                 HashSet<string> usedSet = new HashSet<string>();
                 foreach (DataRow row in userLog.DataTable.Rows)
                 {
-                    // The cast requires every comment cell to be a string; a DBNull cell would
-                    // throw here.
-                    usedSet.Add((string) row[userLog.CommentColumn]);
+                    // A comment the user cleared is DBNull, which matches no preset.
+                    usedSet.Add(row[userLog.CommentColumn] as string);
                 }
 
                 List<Preset> ret = new List<Preset>();

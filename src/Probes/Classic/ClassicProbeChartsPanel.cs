@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using TelriNor.Probes.Commons;
 using LiveCharts;
 using LiveCharts.Configurations;
-using LiveCharts.Defaults;
 using LiveCharts.Wpf;
 using System.Windows.Media;
 
