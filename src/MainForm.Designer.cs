@@ -172,6 +172,7 @@ namespace TelriNor {
             this.dgvUserLog.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dgvUserLog.Name = "dgvUserLog";
             this.dgvUserLog.TabIndex = 0;
+            this.dgvUserLog.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvUserLog_CellEndEdit);
             this.dgvUserLog.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvUserLog_CellFormatting);
             // 
             // statusStrip

@@ -3,6 +3,7 @@ using TelriNor.Probes;
 using TelriNor.Probes.Commons;
 using TelriNor.UI;
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.Windows.Forms;
 
@@ -139,6 +140,12 @@ namespace TelriNor {
 
         private void mnuHelp_Click(object sender, EventArgs e) {
             Process.Start(AppSettings.Default.HelpFileLocation);
+        }
+
+        private void dgvUserLog_CellEndEdit(object sender, DataGridViewCellEventArgs e) {
+            // The grid ends a row's edit only when the user leaves the row; ending it with the cell
+            // writes the edited comment to the session CSV at once.
+            ((DataRowView)dgvUserLog.Rows[e.RowIndex].DataBoundItem).EndEdit();
         }
 
         private void dgvUserLog_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e) {

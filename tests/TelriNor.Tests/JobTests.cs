@@ -45,19 +45,18 @@ namespace TelriNor.Tests
         /// Pumps the UI thread, where the user log's delayed write runs, until the session CSV
         /// holds the expected lines.
         /// </summary>
-        string[] waitForSessionCsv(params string[] expected)
+        void waitForSessionCsv(params string[] expected)
         {
-            string[] lines = null;
+            var lines = new string[0];
             for (var end = DateTime.Now.AddSeconds(10); DateTime.Now < end; Thread.Sleep(20))
             {
                 Application.DoEvents();
                 var file = Directory.GetFiles(folder, "user_saved_events_*.csv").SingleOrDefault();
-                lines = file == null ? null : File.ReadAllLines(file);
-                if (lines != null && lines.Length == expected.Length && lines.Zip(expected, (l, e) => l.EndsWith(e)).All(x => x))
-                    break;
+                lines = file == null ? new string[0] : File.ReadAllLines(file);
+                if (lines.Length == expected.Length && lines.Zip(expected, (line, ending) => line.EndsWith(ending)).All(x => x))
+                    return;
             }
-            Assert.Equal(expected.Length, lines?.Length);
-            return lines;
+            Assert.Fail("The session CSV holds: " + string.Join(" | ", lines));
         }
 
         [Fact]
@@ -130,17 +129,26 @@ namespace TelriNor.Tests
         public void EditingOrDeletingUserLogRowsRewritesTheSessionCsv()
         {
             var probe = new SwainMeterProbe();
-            manager.SelectProbe(probe);
-            probe.HandleLine("1.5");
-            probe.HandleLine("2.5");
-            manager.AddRecordsToUserLog(manager.GetLastRecords(TimeSpan.FromSeconds(90)), "drift");
-            waitForSessionCsv("Timestamp,Current,Comment", ",2.5,drift", ",1.5,drift");
+            using (var mainForm = new MainForm(manager, probe, folder))
+            {
+                userLog.UIControl = mainForm;
+                mainForm.Show();
+                probe.HandleLine("1.5");
+                probe.HandleLine("2.5");
+                manager.AddRecordsToUserLog(manager.GetLastRecords(TimeSpan.FromSeconds(90)), "drift");
+                waitForSessionCsv("Timestamp,Current,Comment", ",2.5,drift", ",1.5,drift");
 
-            userLog.DataTable.Rows[0][userLog.CommentColumn] = "spike";
-            waitForSessionCsv("Timestamp,Current,Comment", ",2.5,spike", ",1.5,drift");
+                // The user types a new comment into the first row and ends the edit, staying on the row.
+                var grid = (DataGridView)mainForm.Controls.Find("dgvUserLog", true)[0];
+                grid.CurrentCell = grid.Rows[0].Cells["Comment"];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "spike";
+                grid.EndEdit();
+                waitForSessionCsv("Timestamp,Current,Comment", ",2.5,spike", ",1.5,drift");
 
-            userLog.DataTable.Rows[1].Delete();
-            waitForSessionCsv("Timestamp,Current,Comment", ",2.5,spike");
+                userLog.DataTable.Rows[1].Delete();
+                waitForSessionCsv("Timestamp,Current,Comment", ",2.5,spike");
+            }
         }
 
         [Fact]
@@ -161,7 +169,7 @@ namespace TelriNor.Tests
             var presets = manager.CommentPresetCollection.Items;
             Assert.Equal(new[] { "spike", "drift" }, presets.Select(p => p.Text));
             Assert.Equal(new[] { true, false }, presets.Select(p => p.IsUsed));
-            waitForSessionCsv("Timestamp,Current,Comment", ",1.5,spike", ",2.5,");
+            waitForSessionCsv("Timestamp,Current,Comment", ",2.5,spike", ",1.5,");
         }
 
         [Fact]
@@ -198,6 +206,7 @@ namespace TelriNor.Tests
             var loaded = new SwainMeterProbe().SerialPortConfiguration;
             Assert.Equal(new object[] { "/tmp/probe", 19200 }, new object[] { loaded.PortName, loaded.BaudRate });
             Assert.Equal("COM1", new RemoteProbe().SerialPortConfiguration.PortName);
+            Assert.Equal(AppSettings.Default.Properties["HelpFileLocation"].DefaultValue, AppSettings.Default.HelpFileLocation);
         }
 
         [Fact]

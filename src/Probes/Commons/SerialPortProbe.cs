@@ -37,6 +37,8 @@ namespace TelriNor.Probes.Commons
             set
             {
                 AppSettings.Default[settingName] = value.Serialize();
+                // Mono saves a setting left at its default as empty; assigning it keeps the help address.
+                AppSettings.Default.HelpFileLocation = AppSettings.Default.HelpFileLocation;
                 AppSettings.Default.Save();
             }
         }
