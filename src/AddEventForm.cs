@@ -120,15 +120,16 @@ namespace TelriNor {
         }
 
         private void lnkCommentPreset_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-            UI.PresetForm pf = new UI.PresetForm(presetCollection);
-            var result = pf.ShowDialog(this);
-            // Cancel keeps whatever comment was already typed; any other result replaces it with
-            // the preset.
-            if (result == DialogResult.Cancel) {
-                return;
-            }
+            using (UI.PresetForm pf = new UI.PresetForm(presetCollection)) {
+                var result = pf.ShowDialog(this);
+                // Cancel keeps whatever comment was already typed; any other result replaces it with
+                // the preset.
+                if (result == DialogResult.Cancel) {
+                    return;
+                }
 
-            txtComment.Text = pf.SelectedPreset;
+                txtComment.Text = pf.SelectedPreset;
+            }
         }
 
         private void dgvEvents_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e) {

@@ -134,9 +134,9 @@ namespace TelriNor
 
         public IEnumerable<Record> GetLastRecords(TimeSpan timeSpan)
         {
-            // The whole buffer is returned; the buffer's own 90-second window decides which
-            // records are included.
-            return recordBuffer.Records;
+            // Only records within timeSpan of now; the buffer itself keeps 90 seconds.
+            var since = DateTime.Now - timeSpan;
+            return recordBuffer.Records.Where(record => record.Timestamp >= since);
         }
 
         private void recordReceivedHandler(object sender, Probes.Probe.EventReceivedArgs e)

@@ -156,26 +156,32 @@ namespace TelriNor {
         private void performCsvWriting() {
             // CreateText truncates the file, so each write mirrors the table in full, including
             // deleted rows.
-            using (StreamWriter writer = File.CreateText(this.currentSessionFile)) {
-                var csvWriter = new CsvHelper.CsvWriter(writer);
+            try {
+                using (StreamWriter writer = File.CreateText(this.currentSessionFile)) {
+                    var csvWriter = new CsvHelper.CsvWriter(writer);
 
-                foreach (DataColumn column in DataTable.Columns) {
-                    csvWriter.WriteField(column.ColumnName);
-                }
-                csvWriter.NextRecord();
-
-                int recordCount = 0;
-                foreach (DataRow row in DataTable.Rows) {
                     foreach (DataColumn column in DataTable.Columns) {
-                        var rowValue = row[column];
-                        csvWriter.WriteField(rowValue.ToCsvString());
+                        csvWriter.WriteField(column.ColumnName);
                     }
                     csvWriter.NextRecord();
-                    recordCount += 1;
-                }
-                writer.Flush();
 
-                logger.Debug("UserLog succesfully written " + recordCount + " records to " + this.currentSessionFile);
+                    int recordCount = 0;
+                    foreach (DataRow row in DataTable.Rows) {
+                        foreach (DataColumn column in DataTable.Columns) {
+                            var rowValue = row[column];
+                            csvWriter.WriteField(rowValue.ToCsvString());
+                        }
+                        csvWriter.NextRecord();
+                        recordCount += 1;
+                    }
+                    writer.Flush();
+
+                    logger.Debug("UserLog succesfully written " + recordCount + " records to " + this.currentSessionFile);
+                }
+            } catch (IOException e) {
+                // A locked file or a full disk must not end the program; the next change writes
+                // the whole table again.
+                logger.Error(e, "Error while writing the user log to " + this.currentSessionFile + ": " + e.Message);
             }
         }
     }

@@ -80,16 +80,35 @@ namespace TelriNor.Logic
         /// </summary>
         private void Port_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
-            string line = port.ReadLine();
+            // The port is taken from sender, as Stop may null the field while this runs.
+            SerialPort port = (SerialPort)sender;
+            string line;
+            try
+            {
+                line = port.ReadLine();
+            }
+            catch (Exception) when (!port.IsOpen)
+            {
+                // Stop closed the port while a line was being read.
+                return;
+            }
 
             // We could keep file handle open, but this is not that bad?
-            using (StreamWriter file = File.AppendText(filePathManager.getCurrentFile()))
+            try
             {
-                CsvWriter writer = new CsvWriter(file);
-                writer.WriteField(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
-                writer.WriteField(line);
-                writer.NextRecord();
-                file.Flush();
+                using (StreamWriter file = File.AppendText(filePathManager.getCurrentFile()))
+                {
+                    CsvWriter writer = new CsvWriter(file);
+                    writer.WriteField(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                    writer.WriteField(line);
+                    writer.NextRecord();
+                    file.Flush();
+                }
+            }
+            catch (IOException ex)
+            {
+                // A locked file or a full disk must not end the program from this thread.
+                logger.Error(ex, "Error while writing auxillary serial log: " + ex.Message);
             }
         }
 

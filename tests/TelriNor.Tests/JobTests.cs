@@ -148,6 +148,20 @@ namespace TelriNor.Tests
 
                 userLog.DataTable.Rows[1].Delete();
                 waitForSessionCsv("Timestamp,Current,Comment", ",2.5,spike");
+
+                // A session CSV locked by another program fails that write, not the program. The test
+                // host outlives an unhandled exception, so the handled one is seen in the log.
+                var errors = new NLog.Targets.MemoryTarget { Layout = "${logger}" };
+                NLog.Config.SimpleConfigurator.ConfigureForTargetLogging(errors, NLog.LogLevel.Error);
+                using (File.Open(Directory.GetFiles(folder, "user_saved_events_*.csv").Single(), FileMode.Open, FileAccess.Read, FileShare.None))
+                {
+                    userLog.DataTable.Rows[0][userLog.CommentColumn] = "peak";
+                    for (var end = DateTime.Now.AddSeconds(1); DateTime.Now < end; Thread.Sleep(20))
+                        Application.DoEvents();
+                }
+                Assert.Equal(new[] { "TelriNor.UserLog" }, errors.Logs);
+                userLog.DataTable.Rows[0].Delete();
+                waitForSessionCsv("Timestamp,Current,Comment");
             }
         }
 
