@@ -25,7 +25,7 @@ namespace TelriNor {
                 var csvWriter = new CsvHelper.CsvWriter(writer);
 
                 // This is the time of writing, not the record's Timestamp.
-                csvWriter.WriteField(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                csvWriter.WriteField(DateTime.Now.ToString(LoggingUtils.CSV_LOG_DATETIME_FORMAT));
 
                 foreach (var attrib in attribs) {
                     // Name and value are written as pairs, so lines from probes with different

@@ -99,7 +99,7 @@ namespace TelriNor.Logic
                 using (StreamWriter file = File.AppendText(filePathManager.getCurrentFile()))
                 {
                     CsvWriter writer = new CsvWriter(file);
-                    writer.WriteField(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
+                    writer.WriteField(DateTime.Now.ToString(LoggingUtils.CSV_LOG_DATETIME_FORMAT));
                     writer.WriteField(line);
                     writer.NextRecord();
                     file.Flush();

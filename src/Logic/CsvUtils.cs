@@ -17,7 +17,7 @@ namespace TelriNor.Logic
             }
             if (val is DateTime)
             {
-                return ((DateTime)val).ToString("yyyy-MM-dd HH:mm:ss");
+                return ((DateTime)val).ToString(LoggingUtils.CSV_LOG_DATETIME_FORMAT);
             }
             else
             {
