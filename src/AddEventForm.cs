@@ -48,7 +48,7 @@ namespace TelriNor {
             foreach (var record in records) {
                 // Cell values follow descriptor order, which matches the column order built just
                 // above.
-                var row = dataTable.Rows.Add(attribs.Select(attr => attr.GetObject(record)).Cast<object>().ToArray());
+                var row = dataTable.Rows.Add(attribs.Select(attr => attr.GetObject(record)).ToArray());
                 this.rowToRecordMap.Add(row, record);
                 this.recordToRowMap.Add(record, row);
             }

@@ -31,7 +31,6 @@ namespace TelriNor.Probes.Classic
             this.clickedHandler = clickedHandler;
 
             // X is the timestamp in ticks, so axis limits and labels must be set in ticks as well.
-            var chart1 = chartCps;
             var series1 = new SeriesCollection
             {
                 new LineSeries(Mappers.Xy<ClassicProbeRecord>()
@@ -56,9 +55,8 @@ namespace TelriNor.Probes.Classic
                 }
             };
 
-            ChartingHelper.SetupChart(chart1, series1);
+            ChartingHelper.SetupChart(chartCps, series1);
 
-            var chart2 = chartEfg;
             var series2 = new SeriesCollection
             {
                 new LineSeries(Mappers.Xy<ClassicProbeRecord>()
@@ -85,7 +83,7 @@ namespace TelriNor.Probes.Classic
             };
             // The second series always maps Y to 0.0 with no point or stroke, which keeps zero
             // inside the EFG axis range.
-            ChartingHelper.SetupChart(chart2, series2);
+            ChartingHelper.SetupChart(chartEfg, series2);
             this.chartCps.DataClick += chartDataClick;
             this.chartEfg.DataClick += chartDataClick;
         }
