@@ -21,12 +21,12 @@ namespace TelriNor {
         private readonly Dictionary<DataRow, Record> rowToRecordMap = new Dictionary<DataRow, Record>();
         private readonly Dictionary<Record, DataRow> recordToRowMap = new Dictionary<Record, DataRow>();
 
-        public AddEventForm(Probe probe, IEnumerable<Record> records, PresetCollection presentCollection) {
+        public AddEventForm(Probe probe, IEnumerable<Record> records, PresetCollection presetCollection) {
             InitializeComponent();
 
             this.probe = probe;
             this.records = records;
-            this.presetCollection = presentCollection;
+            this.presetCollection = presetCollection;
         }
 
         private void btnCancel_Click(object sender, System.EventArgs e) {
