@@ -14,17 +14,17 @@ using Record = TelriNor.Probes.Record;
 namespace TelriNor.Tests
 {
     /// <summary>
-    /// The program's jobs through its own classes, joined as Program and MainForm join them.
+    /// The program's features through its own classes, joined as Program and MainForm join them.
     /// Lines are handed to the probes' line handler instead of a serial port.
     /// </summary>
-    public class JobTests : IDisposable
+    public class ProgramTests : IDisposable
     {
         readonly string folder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
         readonly UserLog userLog;
         readonly Manager manager;
         readonly Control uiControl = new Control();
 
-        public JobTests()
+        public ProgramTests()
         {
             userLog = new UserLog(folder, "user_saved_events_", ".csv");
             manager = new Manager(new ContinuousLogger(new DailyFilePathManager(folder, "continuous_log_", ".csv")), userLog,
